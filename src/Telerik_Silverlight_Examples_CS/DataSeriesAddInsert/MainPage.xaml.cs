@@ -60,8 +60,7 @@ namespace DataSeriesAddInsert
             Button b = sender as Button;
             if (b.IsPressed)
             {
-                DataPoint newPoint = new DataPoint(new DateTime(2009, 5, 7).ToOADate(), 25);
-                series2.Insert(6, newPoint);
+                series2.Insert(6, new DataPoint(new DateTime(2009, 5, 7).ToOADate(), 25));
                 series2.RemoveAt(0);
             }
         }
@@ -73,9 +72,8 @@ namespace DataSeriesAddInsert
             Button b = sender as Button;
             if (b.IsPressed)
             {
-                DataPoint newPoint = new DataPoint(new DateTime(2009, 5, 10).ToOADate(), 35);
                 series2.RemoveAt(0);
-                series2.Add(newPoint);
+                series2.Add(new DataPoint(new DateTime(2009, 5, 10).ToOADate(), 35));
             }
         }
 
